@@ -1,0 +1,9 @@
+namespace Meltaza.Griffin
+{
+    public enum GRenderPipelineType
+    {
+        Builtin,
+        Lightweight,
+        Universal
+    }
+} // end of namespace Meltaza.Griffin

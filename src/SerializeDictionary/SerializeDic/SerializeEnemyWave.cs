@@ -1,0 +1,6 @@
+using UnityEngine;
+using System;
+using System.Collections.Generic;
+
+[Serializable]
+public class SerializeDicEnemyWave : SerializableDictionary<int, List<EnemyWaveData>>{}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Meltaza.Griffin.TextureTool
+{
+    public interface IGTextureGenerator
+    {
+        void Generate(RenderTexture targetRt);
+    } // end of interface IGTextureGenerator
+} // end of namespace Meltaza.Griffin.TextureTool
