@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using BansheeGz.BGDatabase;
 
-public class C_CardImegery : BGEntity
+public partial class C_CardImegery : BGEntity
 {
 	#region Meta
 	private readonly static List<BGEntity> _find_Entities_Result = new List<BGEntity>();

@@ -263,6 +263,7 @@ public class BuildSystem : SingletonMonobehaviour<BuildSystem>
                     break;
                 }
             }
+            currSelectRoom.funitures.Add(data.gameObject);
             roomInfoPanel.GetComponent<RoomInfoPanel>().SetData(currSelectRoom);
             return true;
         }

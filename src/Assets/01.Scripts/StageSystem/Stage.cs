@@ -582,8 +582,9 @@ public class Stage
                     tiles[exit[0], exit[1]].data.position, tempBound))
                 {
                     tiles[y, x].data.tileType = TILETYPE.EMPTY;
-                    GameObject.Destroy(tempWall);
+                    GameObject.DestroyImmediate(tempWall);
                     tiles[y, x].walls.Remove((DIRECTION)k);
+                    PathChecker.Instance.UpdateCurrGraph();
                 }
             }
         }

@@ -43,3 +43,33 @@ public class Room
 		funiSlots = 2 + tiles.Count / 5;
 	}
 }
+
+[System.Serializable]
+public struct CatData
+{
+    public string name;
+    public int Attack;
+    public int Defense;
+    public int Health;
+    public int AggroTime;
+    public int AggroCount;
+    public float AttackSpeed;
+    public bool isActive;
+}
+
+[System.Serializable]
+public struct EnemyData
+{
+    public string ID;
+    public string Name;
+    public int Attack;
+    public int Defense;
+    public int Health;
+    public int CriticalPercent;
+    public float AttackSpeed;
+    public string Type;
+    public int Grade;
+    public int AttackCount;
+    public int SkillGauge;
+    public string SkillID;
+}

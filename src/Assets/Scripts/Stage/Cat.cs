@@ -120,7 +120,7 @@ public class Cat : MonoBehaviour
             {
                 state = CatState.Idle;
             }
-            else
+            else if (!GameManager.Instance.isPause)
             {
                 attackTimer += Time.fixedDeltaTime;
 

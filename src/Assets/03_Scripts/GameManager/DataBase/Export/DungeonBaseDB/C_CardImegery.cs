@@ -6,68 +6,14 @@ using UnityEngine;
 #endif
 #pragma warning disable 1591 // in case absent in xml doc
 
-public class C_CardImegery : BGEntity {
+public partial class C_CardImegery : BGEntity {
 
-      static readonly List<BGEntity> _find_Entities_Result=new List<BGEntity>();
 
 /****************************************************/
 // Fields
 /****************************************************/
 
 
-	#region MetaDefault
-	private static BGMetaRow _metaDefault;
-	/// <summary>
-	/// Access to meta for metaDefault :MetaRow
-	/// </summary>                        
-	public static BGMetaRow MetaDefault {
-	   get { 
-            if(_metaDefault==null || _metaDefault.IsDeleted) {
-                  _metaDefault=BGRepo.I.GetMeta<BGMetaRow>(new BGId(5673105110369777749L, 11226879310908110003L));
-                 #if UNITY_EDITOR 
-                    if(_metaDefault==null) Debug.LogError("BansheeGz.BGDatabase: can't find meta for MetaRow in database DungeonBaseDB");
-                 #endif
-            }
-            return _metaDefault;
-        } 
-	}
-	#endregion
-
-	/// <summary>
-	/// Entity events
-	/// </summary>
-	public static BGRepoEvents Events { get { return BGRepo.I.Events;  }}	
-	/// <summary>
-	/// Amount of entities in meta MetaRow
-	/// </summary>
-	public static int CountEntities => MetaDefault.CountEntities;
-
-	/// <summary>
-	/// Access to values for sysField name :string. Internal system field that can not be accessed directly. Use <see cref="name"/> to set/get value
-	/// </summary>
-	private static BGFieldEntityName _ufle12jhs77_name;
-    #region name
-    /// <summary>
-    /// Convenience accessor. It has the same effect as _nName property
-    /// </summary>
-    public string name {
-           get { return _name[Index]; }
-           set { _name[Index]=value; }
-    }
-    #endregion 
-	/// <summary>
-	/// Access to values for field with id :5681745144840203318. Use <see cref="ID"/> to set/get value in this entitiy.(read <see cref="_ID"/> for details)
-	/// </summary>
-	private static BGFieldString _ufle12jhs77_ID;
-    #region ID
-    /// <summary>
-    /// it has the same effect as _ID property
-    /// </summary>
-	public string ID  {
-	  get {  return _ID[Index]; } 
-	  set {  _ID[Index]=value; } 
-	}
-    #endregion 
 	/// <summary>
 	/// Access to values for field with id :5417099996335694180. Use <see cref="ImegeryName"/> to set/get value in this entitiy.(read <see cref="_ImegeryName"/> for details)
 	/// </summary>
@@ -121,22 +67,6 @@ public class C_CardImegery : BGEntity {
 	}
     #endregion 
 
-    #region name
-    /// <summary>
-    /// Access to sysField name :string. Internal system field that can not be accessed directly. Use <see cref="name"/> to set/get value
-    /// </summary>
-    public static BGFieldEntityName _name {
-           get { return _ufle12jhs77_name=(_ufle12jhs77_name==null || _ufle12jhs77_name.IsDeleted ?  (BGFieldEntityName) MetaDefault.GetField(new BGId(4645722651829541560L, 15962777384582289563L)): _ufle12jhs77_name); }  
-    }
-    #endregion 
-    #region ID
-    /// <summary>
-    /// Access to BGField with id :5681745144840203318 for row meta. Use <see cref="ID"/> to set/get value in this entity
-    /// </summary>
-	public static BGFieldString _ID { 
-	  get{    return _ufle12jhs77_ID=(_ufle12jhs77_ID==null || _ufle12jhs77_ID.IsDeleted ?  (BGFieldString) MetaDefault.GetField(new BGId(5681745144840203318L, 5231193846866275466L)): _ufle12jhs77_ID);  }  
-	}
-    #endregion 
     #region ImegeryName
     /// <summary>
     /// Access to BGField with id :5417099996335694180 for row meta. Use <see cref="ImegeryName"/> to set/get value in this entity
@@ -170,103 +100,6 @@ public class C_CardImegery : BGEntity {
 	}
     #endregion 
 
-
-/****************************************************/
-// Constructors
-/****************************************************/
-    #region constructors
-	
-    //Constructor implicitly used by Unity
-    public C_CardImegery() : base(MetaDefault) { }
-	
-	//Reserved!
-	internal C_CardImegery(BGId id) : base(MetaDefault, id) { }
-	
-	//Constructors below are reserved for the entity factory!	
-	internal C_CardImegery(BGMetaEntity meta) : base(meta) { }
-	
-	internal C_CardImegery(BGMetaEntity meta, BGId id) : base(meta, id) { }
-    #endregion
-
-/****************************************************/
-// Statics
-/****************************************************/
-
-	/// <summary>
-	/// Try to find first entity that matches criteria defined by filter predicate. Return null if could not find any entity.
-	/// </summary>
-    public static C_CardImegery FindEntity(Predicate<C_CardImegery> filter) {
-          return MetaDefault.FindEntity(filter==null ? (Predicate<BGEntity>) null : entity => filter((C_CardImegery) entity)) as C_CardImegery;
-    }
-	
-	/// <summary>
-	/// Find entities that match criteria defined by filter predicate , sort them using sort comparison, put result to List. 
-	/// If filter==null then take all
-	/// If sort==null then do not sort - use ids order
-	/// If result==null then resulting list of entities will be placed in the new instance of List. Otherwise in the provided list
-	/// </summary>
-	public static List<C_CardImegery> FindEntities(Predicate<C_CardImegery> filter, List<C_CardImegery> result=null, Comparison<C_CardImegery> sort=null) {
-		   result = result ?? new List<C_CardImegery>();
-		   _find_Entities_Result.Clear();		   
-		   MetaDefault.FindEntities(filter==null ? (Predicate<BGEntity>) null : e => filter((C_CardImegery) e),_find_Entities_Result, sort==null ? (Comparison<BGEntity>) null : (e1,e2) => sort((C_CardImegery) e1, (C_CardImegery) e2)); 
-		   
-		   if(_find_Entities_Result.Count!=0) {	
-		      for(var i=0;i<_find_Entities_Result.Count;i++) result.Add((C_CardImegery) _find_Entities_Result[i]);		          
-		      _find_Entities_Result.Clear();		      
-		   }
-		   return result;
-	}
-	
-	/// <summary>
-	/// All entities that match optional filter and give to each of them optional sort will be processed with the action(doStuffWhatever).
-    /// If filter==null then take all
-	/// If sort==null then do not sort - use ids order
-	/// </summary>
-    public static void ForEachEntity(Action<C_CardImegery> action, Predicate<C_CardImegery> filter=null, Comparison<C_CardImegery> sort=null) {
-          MetaDefault.ForEachEntity(entity =>action((C_CardImegery) entity), filter==null ? (Predicate<BGEntity>) null : entity=> filter((C_CardImegery) entity), sort==null ? (Comparison<BGEntity>) null : (e1, e2) => sort((C_CardImegery) e1, (C_CardImegery) e2));
-    }
-    	/// <summary>
-	    /// Get entity by id, result could be null
-	    /// </summary>
-		public static C_CardImegery GetEntity(BGId entityId) {
-		    return MetaDefault.GetEntity(entityId) as C_CardImegery;
-		}
-		
-		
-		/// <summary>
-		/// Get entity by index, index should be : from 0 to CountEntities-1
-		/// </summary>
-		public static C_CardImegery GetEntity(int index) {
-		    return MetaDefault[index] as C_CardImegery;
-		}
-        
-		/// <summary>
-		/// Get entity by name. Result could be null
-		/// </summary>
-		public static C_CardImegery GetEntity(string entityName) {
-		    return MetaDefault.GetEntity(entityName) as C_CardImegery;
-		}	
-		
-		/// <summary>
-		/// Creates new instance of entity. Name of the new entity will be generated automatically
-		/// </summary>
-		public static C_CardImegery NewEntity() {
-		    return MetaDefault.NewEntity() as C_CardImegery;		    
-		}
-		
-
-/****************************************************/
-// Entity Factory
-/****************************************************/		
-		
-		/// <summary>
-		/// Factory that is in charge of new entity creations. It is used internally only.
-		/// </summary> 
-		public class Factory : BGEntity.EntityFactory {
-		    public BGEntity NewEntity(BGMetaEntity meta) { return new C_CardImegery(meta); }
-		    
-		    public BGEntity NewEntity(BGMetaEntity meta, BGId id) { return new C_CardImegery(meta, id); }
-		}
 }
 
 

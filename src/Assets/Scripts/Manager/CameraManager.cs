@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CameraManager : SingletonMonobehaviour<CameraManager>
+{
+    public Camera mainCam;
+    public Camera topCam;
+}

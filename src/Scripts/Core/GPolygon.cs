@@ -1,0 +1,6 @@
+namespace Meltaza.Griffin
+{
+    public struct GPolygon
+    {
+    } // end of struct GPolygon
+} // end of namespace Meltaza.Griffin

@@ -1,0 +1,6 @@
+namespace Meltaza.Griffin.TextureTool
+{
+    public struct GTextureFilterParams
+    {
+    } // end of struct GTextureFilterParams
+} // end of namespace Meltaza.Griffin.TextureTool
