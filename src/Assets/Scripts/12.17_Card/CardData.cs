@@ -7,6 +7,15 @@ public class CardData : MonoBehaviour
     public int Cost;
     public CARDTYPE CardType;
     public string CardDescription;
+
+    protected void SetData(string id, string name, int cost, CARDTYPE cardType, string cardDescription)
+    {
+        ID = id;
+        Name = name;
+        Cost = cost;
+        CardType = cardType;
+        CardDescription = cardDescription;
+    }
 }
 
 public class UnitCardData : CardData
@@ -19,11 +28,7 @@ public class UnitCardData : CardData
 
     public void SetData(C_CardUnit data)
     {
-        ID = data.ID;
-        Name = data.Name;
-        Cost = data.Cost;
-        CardType = CARDTYPE.UNIT;
-        CardDescription = data.CardDescription;
+        SetData(data.ID, data.Name, data.Cost, CARDTYPE.UNIT, data.CardDescription);
         MainImagery = (Imagery)data.Imagery;
         UnitType = (UNITTYPE)System.Enum.Parse(typeof(UNITTYPE), data.Speciality);
         Power = data.Power;
@@ -39,11 +44,7 @@ public class FurnitureCardData : CardData
 
     public void SetData(C_CardFurniture data)
     {
-        ID = data.ID;
-        Name = data.Name;
-        Cost = data.Cost;
-        CardType = CARDTYPE.FURNITURE;
-        CardDescription = data.CardDescription;
+        SetData(data.ID, data.Name, data.Cost, CARDTYPE.FURNITURE, data.CardDescription);
         TargetImegery = (Imagery)data.TargetImegery;
         ModelName = data.ModelName;
     }
@@ -55,11 +56,7 @@ public class ImageryCardData : CardData
 
     public void SetData(C_CardImegery data)
     {
-        ID = data.ID;
-        Name = data.Name;
-        Cost = data.Cost;
-        CardType = CARDTYPE.IMAGERY;
-        CardDescription = data.CardDescription;
+        SetData(data.ID, data.Name, data.Cost, CARDTYPE.IMAGERY, data.CardDescription);
         Imagery = (Imagery)data.ImageryType;
     }
 }
