@@ -491,7 +491,7 @@ public class Stage
     }
     private void CheckRoomRecursive(int i, int j)
     {
-        if (roomTiles.Count > 25)
+        if (roomTiles.Count >= 25)
         {
             isRoom = false;
             return;
