@@ -26,7 +26,7 @@ public class WaveTests
 
     static Enemy Fighting(int grade)
     {
-        return Object.FindObjectsOfType<Enemy>().FirstOrDefault(e => e.enemyData.Grade == grade && e.state == Enemy.EnemyState.Battle);
+        return StageManager.Instance.enemies.Select(e => e.GetComponent<Enemy>()).FirstOrDefault(e => e.enemyData.Grade == grade && e.state == Enemy.EnemyState.Battle);
     }
 
     [Fact]
@@ -99,7 +99,7 @@ public class WaveTests
         output += Until(s, () =>
         {
             // an enemy stands at the prefab's place until its Start, which the health bar marks
-            foreach (Enemy enemy in Object.FindObjectsOfType<Enemy>().Where(e => e.healthBar != null))
+            foreach (Enemy enemy in StageManager.Instance.enemies.Select(e => e.GetComponent<Enemy>()).Where(e => e.healthBar != null))
             {
                 int row = (int)System.Math.Floor(enemy.transform.position.x - origin.x + 0.25f);
                 int col = (int)System.Math.Floor(enemy.transform.position.z - origin.z + 0.25f);

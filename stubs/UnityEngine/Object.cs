@@ -46,14 +46,6 @@ namespace UnityEngine
         // Active objects of the loaded scenes only (not prefabs), in creation order.
         public static Object FindObjectOfType(Type type) => World.FindObjectsOfType(type, true) is Object[] found && found.Length > 0 ? found[0] : null;
         public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
-
-        public static T[] FindObjectsOfType<T>() where T : Object
-        {
-            Object[] found = World.FindObjectsOfType(typeof(T), false);
-            T[] result = new T[found.Length];
-            Array.Copy(found, result, found.Length);
-            return result;
-        }
     }
 
     internal struct Pose
