@@ -25,8 +25,6 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled => m_EnabledCalled;
-
         internal virtual void InternalAwake() { }
         internal virtual void InternalEnable() { }
         internal virtual void InternalDisable() { }
@@ -46,8 +44,6 @@ namespace UnityEngine
         internal override void InternalDestroy() => World.Call(this, Table.OnDestroy, null);
 
         public Coroutine StartCoroutine(IEnumerator routine) => World.StartCoroutine(this, routine);
-        public void StopCoroutine(Coroutine routine) => World.StopCoroutines(c => c == routine);
-        public void StopAllCoroutines() => World.StopCoroutines(c => c.m_Owner == this);
     }
 
     public class YieldInstruction
@@ -86,8 +82,6 @@ namespace UnityEngine
             }
             set => (m_Material, m_MaterialInstanced) = (value, true);
         }
-
-        public Material sharedMaterial { get => m_Material; set => (m_Material, m_MaterialInstanced) = (value, false); }
     }
 
     public class MeshRenderer : Renderer

@@ -43,9 +43,6 @@ namespace UnityEngine
 
     public sealed class Rigidbody : Component
     {
-        [SerializeField] private bool m_IsKinematic;
-
-        public bool isKinematic { get => m_IsKinematic; set => m_IsKinematic = value; }
     }
 
     public static class Physics
@@ -60,11 +57,6 @@ namespace UnityEngine
             reach.Encapsulate(end);
             reach.Expand(radius * 2f);
             return World.Colliders(layerMask).Exists(c => c.Key.bounds is Bounds box && box.Intersects(reach) && SegmentDistance(box, start, end) <= radius);
-        }
-
-        public static bool CheckSphere(Vector3 position, float radius, int layerMask = DefaultRaycastLayers)
-        {
-            return World.Colliders(layerMask).Exists(c => c.Key.bounds.SqrDistance(position) <= radius * radius);
         }
 
         // The distance from a box to a segment is convex along the segment: a ternary search.

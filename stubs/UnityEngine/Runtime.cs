@@ -48,7 +48,6 @@ namespace UnityEngine
         public static float deltaTime => 0.02f;
         public static float fixedDeltaTime => 0.02f;
         public static float time => s_Time;
-        public static int frameCount => s_FrameCount;
     }
 
     public enum KeyCode
@@ -138,7 +137,6 @@ namespace UnityEngine
         internal AsyncOperation() { }
 
         public bool isDone => m_IsDone;
-        public float progress => m_IsDone ? 1f : 0.9f;
         public bool allowSceneActivation { get; set; } = true;
     }
 }
