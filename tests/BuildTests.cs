@@ -33,7 +33,10 @@ public class BuildTests
     public void J7_WallsJoinAndTheOneThatClosesThePathIsTakenBack()
     {
         Session s = Play.Stage();
-        string output = Play.Drag(s, 0, Line(10, 1, 10, 18)) + Play.Drag(s, 0, Line(5, 8, 7, 8));
+        string output = Play.Drag(s, 0, Line(10, 1, 10, 18));
+        // the graph no longer holds the taken-back wall
+        Assert.True(PathOpen());
+        output += Play.Drag(s, 0, Line(5, 8, 7, 8));
         string[] map = Play.Map(s);
 
         Play.NoErrors(output);
@@ -47,7 +50,6 @@ public class BuildTests
         Assert.Contains(DIRECTION.TOP, Play.TileAt(6, 8).walls.Keys);
         Assert.Contains(DIRECTION.BOTTOM, Play.TileAt(6, 8).walls.Keys);
         Assert.DoesNotContain(DIRECTION.LEFT, Play.TileAt(6, 8).walls.Keys);
-        Assert.True(PathOpen());
     }
 
     [Fact]

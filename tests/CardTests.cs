@@ -71,7 +71,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J12_CardsThatCannotBePaidOrPlacedComeBack()
+    public void Cards_ThatCannotBePaidOrPlacedComeBack()
     {
         Session s = Play.Stage();
         string output = Room(s, 3, true) + Room(s, 7, false);
@@ -103,7 +103,7 @@ public class CardTests
     }
 
     [Fact]
-    public void J12_HandFaceDownAndLockedDuringAWave()
+    public void Hand_FaceDownAndLockedDuringAWave()
     {
         Session s = Play.Stage();
         string output = Room(s, 3, true) + s.Run("click SkipButton\nwait 1");

@@ -87,7 +87,7 @@ public class WaveTests
     }
 
     [Fact]
-    public void J14_EnemiesGoRoundWallsAndThroughTheDoor()
+    public void Path_GoesRoundWallsAndThroughTheDoor()
     {
         Session s = Play.Stage();
         string output = Play.Drag(s, 0, Enumerable.Range(1, 14).Select(c => (10, c)).ToArray()) + Play.Drag(s, 0, (10, 16), (10, 17), (10, 18));
@@ -144,7 +144,7 @@ public class WaveTests
     }
 
     [Fact]
-    public void J15_KillRewardsFollowTheGrade()
+    public void Enemy_KillRewardsFollowTheGrade()
     {
         Session s = Play.Stage();
         string output = s.Run("click SkipButton\nwait 1.2");
@@ -171,7 +171,7 @@ public class WaveTests
     }
 
     [Fact]
-    public void J15_CatAtZeroHealthLiesDeadThirtySeconds()
+    public void Cat_AtZeroHealthLiesDeadThirtySeconds()
     {
         Session s = Play.Stage();
         string output = FightRoom(s);
