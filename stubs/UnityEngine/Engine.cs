@@ -437,17 +437,16 @@ namespace UnityEngine
 
         private static bool Findable(GameObject go) => !go.m_Destroyed && go.activeInHierarchy && InScene(go);
 
-        internal static Object[] FindObjectsOfType(Type type, bool firstOnly)
+        internal static Object FindObjectOfType(Type type)
         {
-            List<Object> found = new List<Object>();
             foreach (GameObject go in s_Objects)
             {
                 if (!Findable(go)) continue;
-                if (type.IsInstanceOfType(go)) found.Add(go);
-                found.AddRange(go.m_Components.FindAll(type.IsInstanceOfType));
-                if (firstOnly && found.Count > 0) break;
+                if (type.IsInstanceOfType(go)) return go;
+                Component component = go.m_Components.Find(type.IsInstanceOfType);
+                if (component != null) return component;
             }
-            return found.ToArray();
+            return null;
         }
 
         internal static GameObject Find(string path)

@@ -44,7 +44,7 @@ namespace UnityEngine
         public static void DontDestroyOnLoad(Object target) => World.DontDestroyOnLoad(target);
 
         // Active objects of the loaded scenes only (not prefabs), in creation order.
-        public static Object FindObjectOfType(Type type) => World.FindObjectsOfType(type, true) is Object[] found && found.Length > 0 ? found[0] : null;
+        public static Object FindObjectOfType(Type type) => World.FindObjectOfType(type);
         public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
     }
 
