@@ -82,6 +82,11 @@ public static class ScreenView
             {
                 Line(sb, path, "sprite " + image.sprite.name);
             }
+            Color color = image.color;
+            if (color.r != 1 || color.g != 1 || color.b != 1)
+            {
+                Line(sb, path, "color " + Number(color.r) + "," + Number(color.g) + "," + Number(color.b));
+            }
         }
         SpriteRenderer sprite = go.GetComponent<SpriteRenderer>();
         if (sprite != null && sprite.enabled && sprite.sprite != null)

@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class BuildTests
@@ -174,15 +173,15 @@ public class BuildTests
         Assert.Contains(RoomError, fixedRight);
     }
 
-    static void AssertToggle(int i, bool right)
+    static void AssertToggle(Session s, int i, bool right)
     {
         BuildSystem build = BuildSystem.Instance;
-        Image[] icons = i == 0 ? build.buildModeImage : build.buildTypeImage;
-        Color black = new Color(0, 0, 0);
-        Color white = new Color(1, 1, 1);
+        string[] icons = i == 0 ? new[] { "BuildModePanel/BuildIcon", "BuildModePanel/DestroyIcon" } : new[] { "BuildTypePanel/WallIcon", "BuildTypePanel/DoorIcon" };
+        string screen = s.Run("show");
         Assert.Equal(new Vector2(right ? 0.5f : 0, 0.5f), build.toogleCircleImage[i].rectTransform.anchorMin);
         Assert.Equal(build.toogleCircleImage[i].rectTransform.anchorMin, build.toogleCircleImage[i].rectTransform.anchorMax);
-        Assert.Equal(right ? new[] { white, black } : new[] { black, white }, new[] { icons[0].color, icons[1].color });
+        Assert.Contains("Canvas/" + icons[right ? 1 : 0] + ": color 0,0,0\n", screen);
+        Assert.DoesNotContain("Canvas/" + icons[right ? 0 : 1] + ": color", screen);
     }
 
     [Fact]
@@ -192,16 +191,16 @@ public class BuildTests
         BuildSystem build = BuildSystem.Instance;
         string output = s.Run("click BuildModeButton");
         Assert.Equal(BUILDMODE.DESTROY, build.buildMode);
-        AssertToggle(0, true);
+        AssertToggle(s, 0, true);
         output += s.Run("click BuildModeButton");
         Assert.Equal(BUILDMODE.BUILD, build.buildMode);
-        AssertToggle(0, false);
+        AssertToggle(s, 0, false);
         output += s.Run("click BuildTypeButton");
         Assert.Equal(BUILDTYPE.DOOR, build.buildType);
-        AssertToggle(1, true);
+        AssertToggle(s, 1, true);
         output += s.Run("click BuildTypeButton");
         Assert.Equal(BUILDTYPE.WALL, build.buildType);
-        AssertToggle(1, false);
+        AssertToggle(s, 1, false);
 
         output += s.Run("send BuildSystem SetBuildMode 1\nsend BuildSystem SetBuildType 1");
         Assert.Equal((BUILDMODE.DESTROY, BUILDTYPE.DOOR), (build.buildMode, build.buildType));
@@ -214,9 +213,9 @@ public class BuildTests
         Session s = Play.Stage();
         s.Run("click BuildModeButton\nhover tile 10 5\npress 0");
         Assert.Equal(BUILDMODE.BUILD, BuildSystem.Instance.buildMode);
-        AssertToggle(0, false);
+        AssertToggle(s, 0, false);
         s.Run("release 0\npress 1");
         Assert.Equal(BUILDMODE.DESTROY, BuildSystem.Instance.buildMode);
-        AssertToggle(0, true);
+        AssertToggle(s, 0, true);
     }
 }
