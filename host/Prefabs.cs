@@ -18,11 +18,6 @@ public class Prefabs
 
     public static void SetLayers()
     {
-        EngineHost.SetLayer(0, "Default");
-        EngineHost.SetLayer(1, "TransparentFX");
-        EngineHost.SetLayer(2, "Ignore Raycast");
-        EngineHost.SetLayer(4, "Water");
-        EngineHost.SetLayer(5, "UI");
         EngineHost.SetLayer(8, "Tile");
         EngineHost.SetLayer(9, "SelectTile");
         EngineHost.SetLayer(10, "Walls");

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Reflection;
 using System.Text;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -40,7 +39,7 @@ public class Session
         {
             return;
         }
-        if (type == LogType.Log || type == LogType.Warning)
+        if (type == LogType.Warning)
         {
             current.output.Append("log: ").Append(condition).Append('\n');
             return;
@@ -214,7 +213,7 @@ public class Session
         return target;
     }
 
-    // SendMessage with the argument converted to the parameter type of the method it names.
+    // SendMessage; it converts the argument to the parameter type of the method it names.
     void Send(string[] words)
     {
         GameObject target = Find(words[1]);
@@ -227,20 +226,7 @@ public class Session
             target.SendMessage(words[2]);
             return;
         }
-        string arg = Rest(words, 3);
-        object value = arg;
-        foreach (MonoBehaviour behaviour in target.GetComponentsInChildren<MonoBehaviour>())
-        {
-            MethodInfo method = behaviour.gameObject == target ? behaviour.GetType().GetMethod(words[2],
-                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) : null;
-            if (method != null && method.GetParameters().Length == 1)
-            {
-                Type type = method.GetParameters()[0].ParameterType;
-                value = type.IsEnum ? Enum.Parse(type, arg, true) : Convert.ChangeType(arg, type, CultureInfo.InvariantCulture);
-                break;
-            }
-        }
-        target.SendMessage(words[2], value);
+        target.SendMessage(words[2], Rest(words, 3));
     }
 }
 

@@ -17,12 +17,9 @@ namespace BansheeGz.BGDatabase
 
         protected BGEntity(BGMetaEntity meta, BGId id)
         {
-            Meta = meta;
             Id = id;
             Index = -1;
         }
-
-        public BGMetaEntity Meta { get; }
 
         public BGId Id { get; }
 

@@ -21,7 +21,7 @@ namespace Pathfinding
         // Re-tests the nodes whose position lies within guo's bounds (in x and z), answers whether
         // node2 can still be reached from node1, and puts those nodes back as they were when
         // alwaysRevert is true or the answer is false.
-        public static bool UpdateGraphsNoBlock(GraphUpdateObject guo, GraphNode node1, GraphNode node2, bool alwaysRevert = false)
+        public static bool UpdateGraphsNoBlock(GraphUpdateObject guo, GraphNode node1, GraphNode node2, bool alwaysRevert)
         {
             List<GraphNode> touched = new List<GraphNode>();
             List<bool> before = new List<bool>();

@@ -57,8 +57,8 @@ namespace Pathfinding
             this.nodeSize = nodeSize;
         }
 
-        // Node (x, z), or null outside the graph (for host/ and tests; the game does not call it).
-        public GraphNode GetNode(int x, int z)
+        // Node (x, z), or null outside the graph (for the neighbour search below).
+        private GraphNode GetNode(int x, int z)
         {
             if (x < 0 || z < 0 || x >= width || z >= depth || Nodes.Count != width * depth)
             {

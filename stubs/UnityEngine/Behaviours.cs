@@ -14,16 +14,7 @@ namespace UnityEngine
         internal bool m_Awoken;
         internal bool m_EnabledCalled;
 
-        public bool enabled
-        {
-            get => m_Enabled;
-            set
-            {
-                if (m_Enabled == value) return;
-                m_Enabled = value;
-                World.EnabledChanged(this);
-            }
-        }
+        public bool enabled => m_Enabled;
 
         internal virtual void InternalAwake() { }
         internal virtual void InternalEnable() { }
@@ -107,9 +98,8 @@ namespace UnityEngine
         // The first active, enabled camera tagged "MainCamera".
         public static Camera main => World.MainCamera();
 
-        // One fixed top-down mapping, world x and z to screen x and y, height to depth; and back.
         public Vector3 WorldToScreenPoint(Vector3 position) => World.WorldToScreen(position);
-        public Vector3 ScreenToWorldPoint(Vector3 position) => new Vector3((position.x - 960f) / 40f, position.z - 10f, (position.y - 540f) / 40f);
+        public Vector3 ScreenToWorldPoint(Vector3 position) => World.ScreenToWorld(position);
     }
 
     public sealed class Canvas : Behaviour

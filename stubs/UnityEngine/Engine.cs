@@ -25,7 +25,7 @@ namespace UnityEngine
 
         public static void RegisterScene(string name, Action build) => World.s_Scenes[name] = build;
 
-        // LayerMask.NameToLayer / LayerToName read this table.
+        // LayerMask.NameToLayer reads this table.
         public static void SetLayer(int index, string name) => World.s_Layers[index] = name;
 
         // Resources.LoadAll<T>(path): the assets added under exactly that path, in order.
@@ -156,7 +156,7 @@ namespace UnityEngine
         private static GameObject s_Hover;
         private static GameObject s_MouseDownTarget;
         private static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
-        private static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
+        private static readonly List<Object> s_Destroys = new List<Object>();
         private static readonly List<KeyValuePair<string, AsyncOperation>> s_Loads = new List<KeyValuePair<string, AsyncOperation>>();
 
         static World() => Reset();
@@ -306,11 +306,6 @@ namespace UnityEngine
 
         internal static void HierarchyChanged(GameObject go) => Touch(go, true);
 
-        internal static void EnabledChanged(Behaviour b)
-        {
-            if (b.m_GameObject != null) Touch(b.m_GameObject, false);
-        }
-
         internal static Component AddComponent(GameObject go, Type type)
         {
             go.Check();
@@ -355,9 +350,9 @@ namespace UnityEngine
 
         // ---- Destroying ----
 
-        internal static void Destroy(Object obj, float delay)
+        internal static void Destroy(Object obj)
         {
-            if (obj != null) s_Destroys.Add(new KeyValuePair<Object, float>(obj, Time.s_Time + delay));
+            if (obj != null) s_Destroys.Add(obj);
         }
 
         internal static void DestroyImmediate(Object obj)
@@ -477,7 +472,11 @@ namespace UnityEngine
             return null;
         }
 
-        internal static Vector3 WorldToScreen(Vector3 p) => new Vector3(960f + 40f * p.x, 540f + 40f * p.z, 10f + p.y);
+        // The one fixed top-down screen mapping (the cameras' and the pointer's): world x and z to screen
+        // x and y, ScreenScale pixels a unit around the screen's centre, height to depth; and back.
+        private const float ScreenScale = 40f, ScreenCentreX = 960f, ScreenCentreY = 540f, ScreenDepth = 10f;
+        internal static Vector3 WorldToScreen(Vector3 p) => new Vector3(ScreenCentreX + ScreenScale * p.x, ScreenCentreY + ScreenScale * p.z, ScreenDepth + p.y);
+        internal static Vector3 ScreenToWorld(Vector3 s) => new Vector3((s.x - ScreenCentreX) / ScreenScale, s.z - ScreenDepth, (s.y - ScreenCentreY) / ScreenScale);
 
         internal static int NameToLayer(string name)
         {
@@ -487,8 +486,6 @@ namespace UnityEngine
             }
             return -1;
         }
-
-        internal static string LayerToName(int layer) => s_Layers.TryGetValue(layer, out string name) ? name : "";
 
         // The colliders (with their Rigidbody, if any) and the behaviours of the active objects of the
         // loaded scenes, gathered again whenever objects, components or activity change.
@@ -793,12 +790,11 @@ namespace UnityEngine
         // The due Destroy()s, then the scene loads that may take place.
         private static void EndOfFrame()
         {
-            for (int pass = 0; pass < 100; pass++)
+            for (int pass = 0; pass < 100 && s_Destroys.Count > 0; pass++)
             {
-                List<KeyValuePair<Object, float>> due = s_Destroys.FindAll(d => d.Value <= Time.s_Time + 1e-4f);
-                if (due.Count == 0) break;
-                s_Destroys.RemoveAll(due.Contains);
-                due.ForEach(d => DestroyImmediate(d.Key));
+                List<Object> due = new List<Object>(s_Destroys);
+                s_Destroys.Clear();
+                due.ForEach(DestroyImmediate);
             }
             foreach (KeyValuePair<string, AsyncOperation> load in s_Loads.ToArray())
             {

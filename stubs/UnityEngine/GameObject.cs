@@ -29,11 +29,6 @@ namespace UnityEngine
             World.Register(this);
         }
 
-        internal void Check()
-        {
-            if (m_Destroyed) throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it.");
-        }
-
         public Transform transform { get { Check(); return m_Transform; } }
         public GameObject gameObject => this;
         public string tag { get; set; } = "Untagged";
@@ -68,22 +63,22 @@ namespace UnityEngine
             return default(T);
         }
 
-        public T GetComponentInChildren<T>(bool includeInactive = false)
+        public T GetComponentInChildren<T>()
         {
-            T[] all = GetComponentsInChildren<T>(includeInactive);
+            T[] all = GetComponentsInChildren<T>();
             return all.Length > 0 ? all[0] : default(T);
         }
 
-        // Self first, then the children depth first; inactive objects only when asked.
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        // Self first, then the active children depth first.
+        public T[] GetComponentsInChildren<T>()
         {
             Check();
             List<T> list = new List<T>();
-            if (includeInactive || activeInHierarchy) Collect(m_Transform, includeInactive, list);
+            if (activeInHierarchy) Collect(m_Transform, list);
             return list.ToArray();
         }
 
-        private static void Collect<T>(Transform t, bool includeInactive, List<T> list)
+        private static void Collect<T>(Transform t, List<T> list)
         {
             foreach (Component c in t.m_GameObject.m_Components)
             {
@@ -91,7 +86,7 @@ namespace UnityEngine
             }
             foreach (Transform child in t.m_Children)
             {
-                if (includeInactive || child.m_GameObject.m_ActiveSelf) Collect(child, includeInactive, list);
+                if (child.m_GameObject.m_ActiveSelf) Collect(child, list);
             }
         }
 
@@ -117,14 +112,7 @@ namespace UnityEngine
     {
         internal GameObject m_GameObject;
 
-        public GameObject gameObject
-        {
-            get
-            {
-                if (m_Destroyed) throw new MissingReferenceException("The object of type '" + GetType().Name + "' has been destroyed but you are still trying to access it.");
-                return m_GameObject;
-            }
-        }
+        public GameObject gameObject { get { Check(); return m_GameObject; } }
 
         public Transform transform => gameObject.transform;
 
@@ -138,14 +126,7 @@ namespace UnityEngine
             }
         }
 
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
-        public bool CompareTag(string tag) => gameObject.CompareTag(tag);
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public T GetComponentInChildren<T>(bool includeInactive = false) => gameObject.GetComponentInChildren<T>(includeInactive);
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
-        public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
-        public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
-        public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value);
     }
 
     public class Transform : Component
@@ -165,8 +146,7 @@ namespace UnityEngine
             m_LocalScale = from.m_LocalScale;
         }
 
-        public Vector3 localPosition { get => m_LocalPosition; set => m_LocalPosition = value; }
-        public Quaternion localRotation { get => m_LocalRotation; set => m_LocalRotation = Quaternion.Normalize(value); }
+        public Quaternion localRotation { set => m_LocalRotation = Quaternion.Normalize(value); }
         public Vector3 localScale { get => m_LocalScale; set => m_LocalScale = value; }
 
         public Vector3 position
@@ -180,9 +160,6 @@ namespace UnityEngine
             get => m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation;
             set => localRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value;
         }
-
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 forward => rotation * Vector3.forward;
 
         // World scale, ignoring the rotations on the way (as a lossy scale does).
         public Vector3 lossyScale => m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale);
@@ -201,7 +178,6 @@ namespace UnityEngine
 
         internal static Vector3 Divide(Vector3 v, Vector3 s) => new Vector3(s.x == 0f ? 0f : v.x / s.x, s.y == 0f ? 0f : v.y / s.y, s.z == 0f ? 0f : v.z / s.z);
 
-        public Transform parent { get => m_Parent; set => SetParent(value, true); }
         public Transform root => m_Parent == null ? this : m_Parent.root;
         public int childCount => m_Children.Count;
         public Transform GetChild(int index) => m_Children[index];

@@ -18,28 +18,30 @@ namespace UnityEngine
         public int GetInstanceID() => m_InstanceId;
         public override string ToString() => name + " (" + GetType().FullName + ")";
 
-        // Reference equality for collections; == and bool carry the "destroyed is null" rule.
+        internal void Check()
+        {
+            if (m_Destroyed) throw new MissingReferenceException("The object of type '" + GetType().Name + "' has been destroyed but you are still trying to access it.");
+        }
+
+        // Reference equality for collections; == carries the "destroyed is null" rule.
         public override bool Equals(object other) => ReferenceEquals(this, other);
         public override int GetHashCode() => m_InstanceId;
 
         private static bool IsNull(Object o) => ReferenceEquals(o, null) || o.m_Destroyed;
         public static bool operator ==(Object x, Object y) => IsNull(x) || IsNull(y) ? IsNull(x) && IsNull(y) : ReferenceEquals(x, y);
         public static bool operator !=(Object x, Object y) => !(x == y);
-        public static implicit operator bool(Object exists) => !IsNull(exists);
 
-        public static Object Instantiate(Object original) => Cloner.Instantiate(original, null, false, null);
-        public static Object Instantiate(Object original, Transform parent) => Cloner.Instantiate(original, parent, false, null);
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) => Cloner.Instantiate(original, parent, instantiateInWorldSpace, null);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Cloner.Instantiate(original, null, true, new Pose(position, rotation));
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Cloner.Instantiate(original, parent, true, new Pose(position, rotation));
+        public static Object Instantiate(Object original) => Cloner.Instantiate(original, null, null);
+        public static Object Instantiate(Object original, Transform parent) => Cloner.Instantiate(original, parent, null);
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Cloner.Instantiate(original, null, new Pose(position, rotation));
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Cloner.Instantiate(original, parent, new Pose(position, rotation));
         public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
         public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Instantiate((Object)original, parent, worldPositionStays);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Instantiate((Object)original, position, rotation);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Instantiate((Object)original, position, rotation, parent);
 
         // Destroy: at the end of the frame; DestroyImmediate: at once.
-        public static void Destroy(Object obj, float t = 0f) => World.Destroy(obj, t);
+        public static void Destroy(Object obj) => World.Destroy(obj);
         public static void DestroyImmediate(Object obj) => World.DestroyImmediate(obj);
         public static void DontDestroyOnLoad(Object target) => World.DontDestroyOnLoad(target);
 
@@ -107,14 +109,13 @@ namespace UnityEngine
         }
 
         public Color color { get => m_Color; set => m_Color = value; }
-        public Vector2 mainTextureScale { get => m_MainTextureScale; set => m_MainTextureScale = value; }
+        public Vector2 mainTextureScale { set => m_MainTextureScale = value; }
     }
 
     public class TextAsset : Object
     {
         [SerializeField] private string m_Text = "";
 
-        public TextAsset() { }
         public TextAsset(string text) => m_Text = text ?? "";
 
         public string text => m_Text;

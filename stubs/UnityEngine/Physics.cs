@@ -12,7 +12,7 @@ namespace UnityEngine
         [SerializeField] private bool m_Enabled = true;
         [SerializeField] private bool m_IsTrigger;
 
-        public bool enabled { get => m_Enabled; set => m_Enabled = value; }
+        public bool enabled => m_Enabled;
         public bool isTrigger { get => m_IsTrigger; set => m_IsTrigger = value; }
         public virtual Bounds bounds => new Bounds(transform.position, Vector3.zero);
     }
@@ -22,8 +22,8 @@ namespace UnityEngine
         [SerializeField] private Vector3 m_Center = Vector3.zero;
         [SerializeField] private Vector3 m_Size = Vector3.one;
 
-        public Vector3 center { get => m_Center; set => m_Center = value; }
-        public Vector3 size { get => m_Size; set => m_Size = value; }
+        public Vector3 center { set => m_Center = value; }
+        public Vector3 size { set => m_Size = value; }
 
         // transform.position + Scale(center, lossyScale), the size scaled by lossyScale; a turned
         // box gives the axis-aligned box around it.
@@ -48,10 +48,9 @@ namespace UnityEngine
     public static class Physics
     {
         internal const int AllLayers = -1;
-        public const int DefaultRaycastLayers = ~(1 << 2);
 
         // True when an active, enabled collider on a layer in the mask touches the capsule.
-        public static bool CheckCapsule(Vector3 start, Vector3 end, float radius, int layerMask = DefaultRaycastLayers)
+        public static bool CheckCapsule(Vector3 start, Vector3 end, float radius, int layerMask)
         {
             Bounds reach = new Bounds(start, Vector3.zero);
             reach.Encapsulate(end);
@@ -111,12 +110,10 @@ namespace UnityEngine
     {
         [SerializeField] private int m_Mask;
 
-        public int value { get => m_Mask; set => m_Mask = value; }
         public static implicit operator int(LayerMask mask) => mask.m_Mask;
         public static implicit operator LayerMask(int mask) => new LayerMask { m_Mask = mask };
 
         // The layer table is the host's project settings (EngineHost.SetLayer); -1 when unknown.
         public static int NameToLayer(string layerName) => World.NameToLayer(layerName);
-        public static string LayerToName(int layer) => World.LayerToName(layer);
     }
 }

@@ -11,15 +11,12 @@ namespace UnityEngine
     public enum LogType
     {
         Error,
-        Assert,
         Warning,
-        Log,
         Exception
     }
 
     public static class Debug
     {
-        public static void Log(object message) => Application.Raise(message, "", LogType.Log);
         public static void LogWarning(object message) => Application.Raise(message, "", LogType.Warning);
         public static void LogError(object message) => Application.Raise(message, new System.Diagnostics.StackTrace(1, true).ToString(), LogType.Error);
         public static void LogException(Exception exception) => Application.Raise(exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "", LogType.Exception);

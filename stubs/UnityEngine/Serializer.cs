@@ -31,7 +31,7 @@ namespace UnityEngine
         private static readonly Dictionary<Type, Kind> s_Kinds = new Dictionary<Type, Kind>();
         private static readonly Dictionary<Type, FieldInfo[]> s_Fields = new Dictionary<Type, FieldInfo[]>();
 
-        internal static Object Instantiate(Object original, Transform parent, bool worldSpace, Pose? pose)
+        internal static Object Instantiate(Object original, Transform parent, Pose? pose)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             Component component = original as Component;
@@ -60,12 +60,12 @@ namespace UnityEngine
                 World.Drop(root);
                 throw;
             }
-            Place(root.m_Transform, source.m_Transform, parent, worldSpace, pose);
+            Place(root.m_Transform, source.m_Transform, parent, pose);
             World.Instantiated(root);
             return component != null ? map[component] : root;
         }
 
-        private static void Place(Transform to, Transform from, Transform parent, bool worldSpace, Pose? pose)
+        private static void Place(Transform to, Transform from, Transform parent, Pose? pose)
         {
             to.m_Parent = parent;
             parent?.m_Children.Add(to);
@@ -74,7 +74,7 @@ namespace UnityEngine
                 to.position = pose.Value.position;
                 to.rotation = pose.Value.rotation;
             }
-            else if (parent == null || worldSpace)
+            else if (parent == null)
             {
                 to.position = from.position;
                 to.rotation = from.rotation;

@@ -35,7 +35,7 @@ namespace UnityEngine.EventSystems
         private static EventSystem s_Current;
         private static readonly EventSystem s_Standing = new EventSystem();
 
-        public static EventSystem current { get => s_Current != null ? s_Current : s_Standing; set => s_Current = value; }
+        public static EventSystem current => s_Current != null ? s_Current : s_Standing;
 
         private void OnEnable()
         {
@@ -97,7 +97,7 @@ namespace UnityEngine.UI
 
         [SerializeField] private ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
 
-        public ButtonClickedEvent onClick { get => m_OnClick; set => m_OnClick = value; }
+        public ButtonClickedEvent onClick => m_OnClick;
     }
 
     // value in [0, 1].
