@@ -22,6 +22,19 @@ public class StageStartTests
     }
 
     [Fact]
+    public void Singleton_ASecondCopyIsDestroyedAndTheFirstStaysTheInstance()
+    {
+        Session session = Play.Stage();
+        GameManager first = GameManager.Instance;
+        GameManager copy = Object.Instantiate(first);
+        string output = session.Run("key Space");
+        Assert.True(copy == null);
+        Assert.Same(first, GameManager.Instance);
+        Assert.True(first.isPause);
+        Play.NoErrors(output);
+    }
+
+    [Fact]
     public void Stage_TakesTileTypesFromTheSheetAndGroupsWavesByNumber()
     {
         // Enter, exit and one inner wall moved in the sheet (restored after), so that the defaults can't pass for them.

@@ -144,6 +144,21 @@ public class WaveTests
     }
 
     [Fact]
+    public void Enemy_HitsAsOftenAsItsAttackCount()
+    {
+        Session s = Play.Stage();
+        string output = FightRoom(s) + s.Run("click SkipButton");
+        Cat cat = Object.FindObjectOfType<Cat>();
+        Enemy mouse = null;
+        output += Until(s, () => (mouse = Fighting(1)) != null);
+        mouse.enemyData.AttackCount = 2;
+        output += s.Run("wait 1.1");
+        // two hits of 4 - 1 in 1.1 s, not one a frame
+        Assert.Equal(14f, cat.currHealth);
+        Play.NoErrors(output);
+    }
+
+    [Fact]
     public void Enemy_KillRewardsFollowTheGrade()
     {
         Session s = Play.Stage();

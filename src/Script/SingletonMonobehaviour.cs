@@ -54,6 +54,7 @@ public class SingletonMonobehaviour<T> : MonoBehaviour where T : MonoBehaviour
 
     private void OnDestroy()
     {
-        m_ShuttingDown = true;
+        if (m_Instance == this)
+            m_ShuttingDown = true;
     }
 }

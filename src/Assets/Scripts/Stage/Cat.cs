@@ -122,7 +122,7 @@ public class Cat : MonoBehaviour
             }
             else if (!GameManager.Instance.isPause)
             {
-                attackTimer += Time.fixedDeltaTime;
+                attackTimer += Time.deltaTime;
 
                 if (data.AttackSpeed == 0f)
                 {
@@ -150,7 +150,7 @@ public class Cat : MonoBehaviour
         {
             yield return null;
             this.GetComponent<Animator>().SetBool("isDead", true);
-            aliveTimer += Time.fixedDeltaTime;
+            aliveTimer += Time.deltaTime;
             if(aliveTimer >= 30f)
             {
                 data.isActive = true;

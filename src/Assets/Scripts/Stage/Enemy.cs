@@ -158,15 +158,15 @@ public class Enemy : MonoBehaviour
         {
             if (!GameManager.Instance.isPause)
             {
-                BattleTimer += Time.fixedDeltaTime;
-                attackTimer += Time.fixedDeltaTime;
+                BattleTimer += Time.deltaTime;
+                attackTimer += Time.deltaTime;
 
                 if (enemyData.AttackCount == 0)
                 {
                     enemyData.AttackCount = 1;
                 }
 
-                if (attackTimer >= 1 / enemyData.AttackCount)
+                if (attackTimer >= 1f / enemyData.AttackCount)
                 {
                     currAggroCat.GetComponent<Cat>().Damage(enemyData.Attack);
                     attackTimer = 0f;
