@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [Serializable]
 public class EnemyWaveData
@@ -44,7 +43,7 @@ public class UnitManager : SingletonMonobehaviour<UnitManager>
         {
             if (enemies[i].name.Equals(data.ModelName))
             {
-                tempEnemy = Object.Instantiate(enemies[i]);
+                tempEnemy = Instantiate(enemies[i]);
                 break;
             }
         }
@@ -67,11 +66,11 @@ public class UnitManager : SingletonMonobehaviour<UnitManager>
         GameObject tempCat = null;
         if (data.Type == 3 || data.Type == 4)// legend == 3, Boss == 4
         {
-            tempCat = Instantiate<GameObject>(cat[1]);
+            tempCat = Instantiate(cat[1]);
         }
         else
         {
-            tempCat = Instantiate<GameObject>(cat[0]);
+            tempCat = Instantiate(cat[0]);
         }
         tempCat.GetComponent<Cat>().SetData(data);
 

@@ -227,7 +227,7 @@ public class BuildSystem : SingletonMonobehaviour<BuildSystem>
         if (currSelectRoom.catSlots >= data.Cost)
         {
             currSelectRoom.catSlots -= data.Cost;
-            GameObject cat = SingletonMonobehaviour<UnitManager>.Instance.CreateCat(data.ID);
+            GameObject cat = UnitManager.Instance.CreateCat(data.ID);
             currSelectRoom.cats.Add(cat);
 
 

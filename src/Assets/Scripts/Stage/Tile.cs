@@ -84,13 +84,6 @@ public class Tile : MonoBehaviour
     
     public void OnMouseOver()
     {
-        var mainCamera = CameraManager.Instance.mainCam;
-
-        if (GameManager.Instance.gameMode == GAMEMODE.BUILD)
-        {
-            var buildCamera = BuildSystem.Instance.buildCamera;
-        }
-
         if (data.tileType == TILETYPE.ROOM)
         {
             Room room = StageManager.Instance.GetCurrStage().GetRoom(data.RoomNum - 1);
@@ -98,11 +91,11 @@ public class Tile : MonoBehaviour
         }
         else if (data.tileType == TILETYPE.NONE)
         {
-            SingletonMonobehaviour<BuildSystem>.Instance.SetCurrRoom(null);
+            BuildSystem.Instance.SetCurrRoom(null);
             this.gameObject.layer = LayerMask.NameToLayer("SelectTile");
             this.gameObject.GetComponent<Renderer>().material.color = new Color(0.8f, 0, 0, 0.11372549f);
         }
-        if(!ManagerHolder.Instance.deckManager.isCardDrag && !GameManager.Instance.isPause && !UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject() && SingletonMonobehaviour<GameManager>.Instance.gameMode == GAMEMODE.BUILD)
+        if(!ManagerHolder.Instance.deckManager.isCardDrag && !GameManager.Instance.isPause && !UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject() && GameManager.Instance.gameMode == GAMEMODE.BUILD)
         {
             if(this.data.tileType != TILETYPE.WALL_FIXED && this.data.tileType != TILETYPE.WALL_ROOMED && this.data.tileType != TILETYPE.DOOR_ROOMED && this.data.tileType != TILETYPE.ROOM)
             {
@@ -120,7 +113,7 @@ public class Tile : MonoBehaviour
                 }
                 else if (Input.GetMouseButton(1))
                 {
-                    SingletonMonobehaviour<BuildSystem>.Instance.ChangeBuildMode(false, BUILDMODE.DESTROY);
+                    BuildSystem.Instance.ChangeBuildMode(false, BUILDMODE.DESTROY);
                     StageManager.Instance.DeleteWall(data.row, data.column);
                 }
             }
@@ -135,14 +128,7 @@ public class Tile : MonoBehaviour
 
     public void OnMouseExit()
     {
-        var mainCamera = CameraManager.Instance.mainCam;
-
-        if (SingletonMonobehaviour<GameManager>.Instance.gameMode == GAMEMODE.BUILD)
-        {
-            var buildCamera = BuildSystem.Instance.buildCamera;
-        }
-
-        SingletonMonobehaviour<BuildSystem>.Instance.SetCurrRoom(null);
+        BuildSystem.Instance.SetCurrRoom(null);
         this.gameObject.layer = LayerMask.NameToLayer("Tile");
         this.gameObject.GetComponent<Renderer>().material.color = new Color(1, 1, 1, 0.11372549f);
     }
