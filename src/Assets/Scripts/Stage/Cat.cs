@@ -72,7 +72,7 @@ public class Cat : MonoBehaviour
     public void Damage(float attack)
     {
         currHealth -= (attack - data.Defense);
-        healthGauge.fillAmount = currHealth / (float)data.Health;
+        healthGauge.fillAmount = currHealth / data.Health;
         if (currHealth <= 0)
         {
             state = CatState.Dead;
@@ -157,7 +157,7 @@ public class Cat : MonoBehaviour
                 this.GetComponent<Animator>().SetBool("isDead", false);
                 state = CatState.Idle;
                 this.currHealth = data.Health;
-                healthGauge.fillAmount = currHealth / (float)data.Health;
+                healthGauge.fillAmount = currHealth / data.Health;
             }
         }
     }

@@ -34,7 +34,7 @@ public class Enemy : MonoBehaviour
     private void Start()
     {
         canvas = GameObject.Find("Canvas");
-        this.currHealth = (float)enemyData.Health;
+        this.currHealth = enemyData.Health;
         lerp = GetComponent<AILerp>();
         int[] enterIndex = StageManager.Instance.GetCurrStage().enter;
         this.transform.position = StageManager.Instance.GetCurrStage().tiles[enterIndex[0], enterIndex[1]].transform.position;
@@ -64,7 +64,7 @@ public class Enemy : MonoBehaviour
         enemyData.AttackCount = data.AttackCount;
         enemyData.SkillGauge = data.SkillGauge;
         enemyData.SkillID = data.Skill;
-        this.currHealth = (float)enemyData.Health;
+        this.currHealth = enemyData.Health;
     }
 
     public void FixedUpdate()
@@ -122,9 +122,9 @@ public class Enemy : MonoBehaviour
 
         for (int i = 0; i < room.cats.Count; i++)
         {
-            var tmp = room.cats[i].GetComponent<Cat>();
+            var cat = room.cats[i].GetComponent<Cat>();
             //죽었으면 안되고, 공격대상이 가득 차있지 않아야하고, 이미 어그로 시도했던 놈이면 안됨
-            if (tmp.IsAlive() && tmp.IsAggroedMonsterEnable() && !aggroedCat.Contains(room.cats[i]))
+            if (cat.IsAlive() && cat.IsAggroedMonsterEnable() && !aggroedCat.Contains(room.cats[i]))
             {
                 currAggroCat = room.cats[i];
                 currAggroCat.GetComponent<Cat>().aggroedMonster.Add(this.gameObject);
@@ -152,13 +152,13 @@ public class Enemy : MonoBehaviour
     IEnumerator Battle()
     {
         lerp.canMove = false;
-        float BattleTimer = 0f;
+        float battleTimer = 0f;
         float attackTimer = 0f;
         while(state == EnemyState.Battle)
         {
             if (!GameManager.Instance.isPause)
             {
-                BattleTimer += Time.deltaTime;
+                battleTimer += Time.deltaTime;
                 attackTimer += Time.deltaTime;
 
                 if (enemyData.AttackCount == 0)
@@ -172,7 +172,7 @@ public class Enemy : MonoBehaviour
                     attackTimer = 0f;
                 }
 
-                if (BattleTimer >= currAggroCat.GetComponent<Cat>().data.AggroTime)
+                if (battleTimer >= currAggroCat.GetComponent<Cat>().data.AggroTime)
                 {
                     aggroedCat.Add(currAggroCat);
                     this.currAggroCat.GetComponent<Cat>().aggroedMonster.Remove(this.gameObject);
@@ -205,51 +205,51 @@ public class Enemy : MonoBehaviour
     public void Damage(float attack)
     {
         currHealth -= (attack- enemyData.Defense);
-        healthGauge.fillAmount = currHealth / (float)enemyData.Health;
+        healthGauge.fillAmount = currHealth / enemyData.Health;
         if (currHealth <= 0)
         {
             state = EnemyState.Dead;
 
             if(this.enemyData.Grade <= 2)
             {
-                SingletonMonobehaviour<DeckManager>.Instance.CostUp(1);
+                DeckManager.Instance.CostUp(1);
                 if(Random.Range(0,100) <= 50)
                 {
-                    SingletonMonobehaviour<DeckManager>.Instance.AddCard();
+                    DeckManager.Instance.AddCard();
                 }
 				return;
             }
             if (enemyData.Grade <= 3)
             {
-				SingletonMonobehaviour<DeckManager>.Instance.CostUp(2);
+				DeckManager.Instance.CostUp(2);
 				if (Random.Range(0, 100) <= 50)
 				{
 					for (int i = 0; i < Random.Range(1,2); i++)
-					    SingletonMonobehaviour<DeckManager>.Instance.AddCard();
+					    DeckManager.Instance.AddCard();
 				}
 				return;
             }
             if (enemyData.Grade <= 4)
             {
-				SingletonMonobehaviour<DeckManager>.Instance.CostUp(3);
-                SingletonMonobehaviour<DeckManager>.Instance.AddCard();
-				SingletonMonobehaviour<DeckManager>.Instance.AddCard();
+				DeckManager.Instance.CostUp(3);
+                DeckManager.Instance.AddCard();
+				DeckManager.Instance.AddCard();
 				return;
             }
             if (enemyData.Grade <= 5)
             {
-				SingletonMonobehaviour<DeckManager>.Instance.CostUp(3);
-				SingletonMonobehaviour<DeckManager>.Instance.AddCard();
-				SingletonMonobehaviour<DeckManager>.Instance.AddCard();
-				SingletonMonobehaviour<DeckManager>.Instance.AddCard();
+				DeckManager.Instance.CostUp(3);
+				DeckManager.Instance.AddCard();
+				DeckManager.Instance.AddCard();
+				DeckManager.Instance.AddCard();
 			}
         }
     }
 
     private void OnDisable()
     {
-        if (SingletonMonobehaviour<StageManager>.Instance != null)
-            SingletonMonobehaviour<StageManager>.Instance.DeleteEnemy(this.gameObject);
+        if (StageManager.Instance != null)
+            StageManager.Instance.DeleteEnemy(this.gameObject);
         DestroyImmediate(healthBar);
         if(currAggroCat != null)
         currAggroCat.GetComponent<Cat>().aggroedMonster.Remove(this.gameObject);

@@ -27,9 +27,7 @@ public class PathChecker : SingletonMonobehaviour<PathChecker>
         AstarPath.active.data.RemoveGraph(AstarPath.active.data.graphs[0]);
         GridGraph gridGraph = AstarPath.active.data.AddGraph(typeof(GridGraph)) as GridGraph;
 
-        int nodeRow = row;
-        int nodeCol = col;
-        float offset = 1.0f;
+        float nodeSize = 1.0f;
 
         // 그리드 그래프 설정
         gridGraph.center = new Vector3(0, -0.1f, 0); // 중점
@@ -38,7 +36,7 @@ public class PathChecker : SingletonMonobehaviour<PathChecker>
         gridGraph.collision.mask = 1 << LayerMask.NameToLayer("Walls"); // 장애물로 설정할 마스크 : Walls
         gridGraph.collision.heightMask = 1 << LayerMask.NameToLayer("Ground"); // 지형으로 설정할 마스크 : Ground
         gridGraph.neighbours = NumNeighbours.Four; // 연결된 노드 수
-        gridGraph.SetDimensions(nodeRow, nodeCol, offset); // 맵 사이즈
+        gridGraph.SetDimensions(row, col, nodeSize); // 맵 사이즈
 
 		// Ground 탐색
         AstarPath.active.Scan();

@@ -59,7 +59,7 @@ public class StageManager : SingletonMonobehaviour<StageManager>
         }
         stages[0].NewStage();
         grid.transform.localScale = new Vector3(stages[0].numOfRows, stages[0].numOfCols);
-        grid.GetComponent<Renderer>().material.mainTextureScale = new Vector2((int)stages[0].numOfRows,(int)stages[0].numOfCols);
+        grid.GetComponent<Renderer>().material.mainTextureScale = new Vector2(stages[0].numOfRows, stages[0].numOfCols);
 
         
         int[] enterIndex = GetCurrStage().enter;
@@ -118,10 +118,10 @@ public class StageManager : SingletonMonobehaviour<StageManager>
 
     public void SpawnEnemy()
     {
-        var wtmp= GetCurrStage().waveData[phase];
-        for (int i = 0; i < wtmp[currSpawnIndex].spawnCount; i++)
+        var wave = GetCurrStage().waveData[phase];
+        for (int i = 0; i < wave[currSpawnIndex].spawnCount; i++)
         {
-            enemies.Add(UnitManager.Instance.CreateEnemy(wtmp[currSpawnIndex].spawnEnemyID));
+            enemies.Add(UnitManager.Instance.CreateEnemy(wave[currSpawnIndex].spawnEnemyID));
         }
     }
 
@@ -132,8 +132,8 @@ public class StageManager : SingletonMonobehaviour<StageManager>
 
     public void DeleteEnemy(GameObject enemy)
     {
-        SingletonMonobehaviour<StageManager>.Instance.currEnemyCount++;
-        SingletonMonobehaviour<StageManager>.Instance.enemies.Remove(enemy);
+        currEnemyCount++;
+        enemies.Remove(enemy);
         enemyCount.text = string.Format("{0} / {1}", currEnemyCount, maxEnemyCount);
     }
 
