@@ -222,21 +222,21 @@ public class Stage
             if(tiles[col-1, row].IsWalkable() == false){
                 if(tiles[col-1, row].IsWall() && tiles[col - 1, row].walls.ContainsKey(DIRECTION.BOTTOM) == false)
                 {
-                    GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col - 1, row].data.position, DIRECTION.BOTTOM);
-                    tiles[col - 1, row].walls.Add(DIRECTION.BOTTOM, newFloor);
+                    GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col - 1, row].data.position, DIRECTION.BOTTOM);
+                    tiles[col - 1, row].walls.Add(DIRECTION.BOTTOM, newWall);
                 }
                 if (tiles[col, row].IsWall() && tiles[col, row].walls.ContainsKey(DIRECTION.TOP) == false)
                 {
-                    GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col, row].data.position, DIRECTION.TOP);
-                    tiles[col, row].walls.Add(DIRECTION.TOP, newFloor);
+                    GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col, row].data.position, DIRECTION.TOP);
+                    tiles[col, row].walls.Add(DIRECTION.TOP, newWall);
                 }
 
                 if (tiles[col - 1, row].walls.ContainsKey(DIRECTION.LEFT) || tiles[col-1, row].walls.ContainsKey(DIRECTION.RIGHT))
                 {
                     if (tiles[col-1, row].walls.ContainsKey(DIRECTION.CENTER) == false)
                     {
-                        GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col - 1, row].data.position, DIRECTION.CENTER);
-                        tiles[col - 1, row].walls.Add(DIRECTION.CENTER, newFloor);
+                        GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col - 1, row].data.position, DIRECTION.CENTER);
+                        tiles[col - 1, row].walls.Add(DIRECTION.CENTER, newWall);
                     }
                 }
                 else if (tiles[col - 1, row].walls.ContainsKey(DIRECTION.TOP) && 
@@ -250,20 +250,20 @@ public class Stage
             {
                 if (tiles[col + 1, row].IsWall() && tiles[col + 1, row].walls.ContainsKey(DIRECTION.TOP) == false)
                 {
-                    GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col + 1, row].data.position, DIRECTION.TOP);
-                    tiles[col + 1, row].walls.Add(DIRECTION.TOP, newFloor);
+                    GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col + 1, row].data.position, DIRECTION.TOP);
+                    tiles[col + 1, row].walls.Add(DIRECTION.TOP, newWall);
                 }
                 if (tiles[col, row].IsWall() && tiles[col, row].walls.ContainsKey(DIRECTION.BOTTOM) == false)
                 {
-                    GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col, row].data.position, DIRECTION.BOTTOM);
-                    tiles[col, row].walls.Add(DIRECTION.BOTTOM, newFloor);
+                    GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col, row].data.position, DIRECTION.BOTTOM);
+                    tiles[col, row].walls.Add(DIRECTION.BOTTOM, newWall);
                 }
                 if (tiles[col + 1, row].walls.ContainsKey(DIRECTION.LEFT) || tiles[col+1, row].walls.ContainsKey(DIRECTION.RIGHT))
                 {
                     if (tiles[col+1, row].walls.ContainsKey(DIRECTION.CENTER) == false)
                     {
-                        GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col + 1, row].data.position, DIRECTION.CENTER);
-                        tiles[col+1, row].walls.Add(DIRECTION.CENTER, newFloor);
+                        GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col + 1, row].data.position, DIRECTION.CENTER);
+                        tiles[col+1, row].walls.Add(DIRECTION.CENTER, newWall);
                     }
                 }
                 else if (tiles[col + 1, row].walls.ContainsKey(DIRECTION.BOTTOM) &&
@@ -284,20 +284,20 @@ public class Stage
             {
                 if (tiles[col, row + 1].IsWall() && tiles[col, row + 1].walls.ContainsKey(DIRECTION.LEFT) == false)
                 {
-                    GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col, row+1].data.position, DIRECTION.LEFT);
-                    tiles[col, row+1].walls.Add(DIRECTION.LEFT, newFloor);
+                    GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col, row+1].data.position, DIRECTION.LEFT);
+                    tiles[col, row+1].walls.Add(DIRECTION.LEFT, newWall);
                 }
                 if (tiles[col, row].IsWall() && tiles[col, row].walls.ContainsKey(DIRECTION.RIGHT) == false)
                 {
-                    GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col, row].data.position, DIRECTION.RIGHT);
-                    tiles[col, row].walls.Add(DIRECTION.RIGHT, newFloor);
+                    GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col, row].data.position, DIRECTION.RIGHT);
+                    tiles[col, row].walls.Add(DIRECTION.RIGHT, newWall);
                 }
                 if (tiles[col, row+1].walls.ContainsKey(DIRECTION.TOP) || tiles[col, row+1].walls.ContainsKey(DIRECTION.BOTTOM))
                 {
                     if (tiles[col, row+1].walls.ContainsKey(DIRECTION.CENTER) == false)
                     {
-                        GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col, row + 1].data.position, DIRECTION.CENTER);
-                        tiles[col, row+1].walls.Add(DIRECTION.CENTER, newFloor);
+                        GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col, row + 1].data.position, DIRECTION.CENTER);
+                        tiles[col, row+1].walls.Add(DIRECTION.CENTER, newWall);
                     }
                 }
                 else if (tiles[col, row + 1].walls.ContainsKey(DIRECTION.RIGHT) &&
@@ -311,20 +311,20 @@ public class Stage
             {
                 if (tiles[col, row - 1].IsWall() && tiles[col, row - 1].walls.ContainsKey(DIRECTION.RIGHT) == false)
                 {
-                    GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col, row - 1].data.position, DIRECTION.RIGHT);
-                    tiles[col, row - 1 ].walls.Add(DIRECTION.RIGHT, newFloor);
+                    GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col, row - 1].data.position, DIRECTION.RIGHT);
+                    tiles[col, row - 1 ].walls.Add(DIRECTION.RIGHT, newWall);
                 }
                 if (tiles[col, row].IsWall() && tiles[col, row].walls.ContainsKey(DIRECTION.LEFT) == false)
                 {
-                    GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col, row].data.position, DIRECTION.LEFT);
-                    tiles[col, row].walls.Add(DIRECTION.LEFT, newFloor);
+                    GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col, row].data.position, DIRECTION.LEFT);
+                    tiles[col, row].walls.Add(DIRECTION.LEFT, newWall);
                 }
                 if (tiles[col, row-1].walls.ContainsKey(DIRECTION.TOP) || tiles[col, row - 1].walls.ContainsKey(DIRECTION.BOTTOM))
                 {
                     if (tiles[col, row-1].walls.ContainsKey(DIRECTION.CENTER) == false)
                     {
-                        GameObject newFloor = BuildSystem.Instance.BuildWall(tiles[col, row-1].data.position, DIRECTION.CENTER);
-                        tiles[col, row-1].walls.Add(DIRECTION.CENTER, newFloor);
+                        GameObject newWall = BuildSystem.Instance.BuildWall(tiles[col, row-1].data.position, DIRECTION.CENTER);
+                        tiles[col, row-1].walls.Add(DIRECTION.CENTER, newWall);
                     }
                 }
                 else if (tiles[col, row - 1].walls.ContainsKey(DIRECTION.LEFT) &&
