@@ -11,7 +11,7 @@ public class C_StageInfo: BGEntity {
 			if (_metaDefault == null || _metaDefault.IsDeleted) {
 				_metaDefault=BGRepo.I.GetMeta<BGMetaRow>(new BGId(5726921452022419296,14989290557823031463));				
 			}			
-			return(BGMetaRow)_metaDefault;
+			return _metaDefault;
         }}
 
 		
@@ -22,40 +22,40 @@ public class C_StageInfo: BGEntity {
 		
 		
 		public string name { 
-				   get {return ((BGField<string>)_name)[Index];}
-			set {((BGField<string>)_name)[Index] = value;}
+				   get {return _name[Index];}
+			set {_name[Index] = value;}
 		}
 		public int Num { 
-				   get {return ((BGField<int>)_Num)[Index];}
-			set {((BGField<int>)_Num)[Index] = value;}
+				   get {return _Num[Index];}
+			set {_Num[Index] = value;}
 		}
 		public string StageName { 
-				   get {return ((BGField<string>)_StageName)[Index];}
-			set {((BGField<string>)_StageName)[Index] = value;}
+				   get {return _StageName[Index];}
+			set {_StageName[Index] = value;}
 		}
 		public int row { 
-				   get {return ((BGField<int>)_row)[Index];}
-			set {((BGField<int>)_row)[Index] = value;}
+				   get {return _row[Index];}
+			set {_row[Index] = value;}
 		}
 		public int col { 
-				   get {return ((BGField<int>)_col)[Index];}
-			set {((BGField<int>)_col)[Index] = value;}
+				   get {return _col[Index];}
+			set {_col[Index] = value;}
 		}
 		public int MaxWave { 
-				   get {return ((BGField<int>)_MaxWave)[Index];}
-			set {((BGField<int>)_MaxWave)[Index] = value;}
+				   get {return _MaxWave[Index];}
+			set {_MaxWave[Index] = value;}
 		}
 		public string WaveInfoSheetName { 
-				   get {return ((BGField<string>)_WaveInfoSheetName)[Index];}
-			set {((BGField<string>)_WaveInfoSheetName)[Index] = value;}
+				   get {return _WaveInfoSheetName[Index];}
+			set {_WaveInfoSheetName[Index] = value;}
 		}
 		public string StageInfoSheetName { 
-				   get {return ((BGField<string>)_StageInfoSheetName)[Index];}
-			set {((BGField<string>)_StageInfoSheetName)[Index] = value;}
+				   get {return _StageInfoSheetName[Index];}
+			set {_StageInfoSheetName[Index] = value;}
 		}
 		public string StageInfoPhase { 
-				   get {return ((BGField<string>)_StageInfoPhase)[Index];}
-			set {((BGField<string>)_StageInfoPhase)[Index] = value;}
+				   get {return _StageInfoPhase[Index];}
+			set {_StageInfoPhase[Index] = value;}
 		}
 private static BGFieldEntityName _ufle12jhs77_name;
     public static BGFieldEntityName _name{				get { 
