@@ -39,7 +39,7 @@ public class Room
 
 		roomNum = num;
         imagery = Imagery.MAX;
-		catSlots = (int)(2.0f * doorTiles.Count / 5.0f * (16 - Mathf.Pow((float)((tiles.Count - 16) / 16), 2)));
+		catSlots = (int)(2.0f * doorTiles.Count / 5.0f * (16 - Mathf.Pow((tiles.Count - 16) / 16, 2)));
 		funiSlots = 2 + tiles.Count / 5;
 	}
 }

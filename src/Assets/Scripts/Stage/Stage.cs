@@ -345,7 +345,7 @@ public class Stage
     public Vector3 GetCenterPosition(int index)
     {
         int j = index % numOfRows;
-        float x = ((int)(index / (float)numOfCols)) * PathChecker.Instance.gridCellWidth - 0.5f;
+        float x = (index / numOfCols) * PathChecker.Instance.gridCellWidth - 0.5f;
         float z = j * PathChecker.Instance.gridCellHeight - 0.5f;
 
         return origin + new Vector3(x, 0, z);
