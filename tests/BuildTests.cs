@@ -16,7 +16,7 @@ public class BuildTests
     {
         Stage stage = StageManager.Instance.GetCurrStage();
         Bounds far = new Bounds(new Vector3(100, 0, 100), Vector3.one);
-        return PathChecker.Instance.CheckIfBlock(Play.TileAt(stage.enter[0], stage.enter[1]).data.position,
+        return PathChecker.Instance.CanBlock(Play.TileAt(stage.enter[0], stage.enter[1]).data.position,
             Play.TileAt(stage.exit[0], stage.exit[1]).data.position, far);
     }
 

@@ -9,7 +9,7 @@ public class PathChecker : SingletonMonobehaviour<PathChecker>
     public float gridCellWidth = 1f;
     public float gridCellHeight = 1f;
 
-    public bool CheckIfBlock(Vector3 start, Vector3 end, Bounds bound)
+    public bool CanBlock(Vector3 start, Vector3 end, Bounds bound)
     {
 		GraphUpdateObject guo = new GraphUpdateObject(bound);
 

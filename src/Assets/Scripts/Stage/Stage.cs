@@ -578,7 +578,7 @@ public class Stage
                 GameObject tempWall = tiles[y, x].walls[(DIRECTION)k];
                 Bounds tempBound = tempWall.GetComponentInChildren<Collider>().bounds;
                 PathChecker.Instance.UpdateCurrGraph();
-                if (!PathChecker.Instance.CheckIfBlock(tiles[enter[0], enter[1]].data.position, 
+                if (!PathChecker.Instance.CanBlock(tiles[enter[0], enter[1]].data.position, 
                     tiles[exit[0], exit[1]].data.position, tempBound))
                 {
                     tiles[y, x].data.tileType = TILETYPE.EMPTY;
