@@ -1,6 +1,6 @@
 // The project settings (layers) and the prefabs of the game, with blank placeholder art.
 // Wall, door and tile colliders sit half a cell toward +x and +z from their tile, so that a
-// tile covers exactly its own path graph node (DESIGN: "Where the tiles meet the graph").
+// tile covers exactly its own path graph node.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

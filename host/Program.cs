@@ -1,6 +1,6 @@
 // host/ plays the Unity editor's and player's part for this game: the project settings, the
 // scenes and prefabs (blank placeholder art), and a player loop driven by typed commands with
-// a text view of the screen (see Session, DESIGN.md "host/").
+// a text view of the screen (see Session).
 // Usage: dotnet run --project host [-- SCENE] [--seed N]   (SCENE: TitleScene by default;
 // N: UnityEngine.Random.InitState(N), Session.DefaultSeed = 1 by default).
 using System;

@@ -1,5 +1,5 @@
 // A play session: the project settings, prefabs and scenes registered, the first scene loaded,
-// then typed commands (DESIGN.md "host/") run against it. Used by Program and by the tests.
+// then typed commands (listed in the README) run against it. Used by Program and by the tests.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
