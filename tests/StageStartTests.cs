@@ -72,4 +72,31 @@ public class StageStartTests
             (top.col_1, middle.col_0, bottom.col_18, bottom.col_10, middle.col_5) = (8, 1, 9, 1, 1);
         }
     }
+
+    [Fact]
+    public void Stage_WithFewerColumnsThanRowsIsLaidOutAndPlayed()
+    {
+        // Twelve columns, the exit moved into them (restored after).
+        C_StageInfo info = C_StageInfo.GetEntity(0);
+        C_TutorialSheet bottom = (C_TutorialSheet)BGRepo.I["TutorialSheet"].GetEntity(19);
+        (info.col, bottom.col_18, bottom.col_10) = (12, 1, 9);
+        try
+        {
+            Session session = Play.Stage();
+            string output = Play.Drag(session, 0, (2, 9), (2, 10)) + Play.Drag(session, 0, (1, 8));
+            string[] map = Play.Map(session);
+            Assert.Equal("#>#######WW#", map[0]);
+            Assert.Equal("#.......WrrW", map[1]);
+            Assert.Equal("#..........#", map[10]);
+            Assert.Equal("##########<#", map[19]);
+            Assert.Equal(Play.TileAt(0, 0).transform.position + new Vector3(1, 0, 11), Play.TileAt(1, 11).transform.position);
+            output += session.Run("click SkipButton\nwait 20");
+            Assert.Equal(3, StageManager.Instance.currEnemyCount);
+            Play.NoErrors(output);
+        }
+        finally
+        {
+            (info.col, bottom.col_18, bottom.col_10) = (20, 9, 1);
+        }
+    }
 }

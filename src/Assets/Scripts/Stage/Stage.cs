@@ -59,9 +59,9 @@ public class Stage
     }
     private void CheckAllTiles()
     {
-        for (int i = 0; i < numOfCols; i++)
+        for (int i = 0; i < numOfRows; i++)
         {
-            for (int j = 0; j < numOfRows; j++)
+            for (int j = 0; j < numOfCols; j++)
             {
                 if (tiles[i, j].IsWalkable() == false)
                 {
@@ -93,7 +93,7 @@ public class Stage
                         }
                     }
 
-                    if (i < numOfCols - 1)
+                    if (i < numOfRows - 1)
                     {
                         if (tiles[i+1, j].IsWalkable() == false || tiles[i+1, j].data.tileType == TILETYPE.DOOR)
                         {
@@ -131,7 +131,7 @@ public class Stage
                         }
                     }
 
-                    if (j < numOfRows - 1)
+                    if (j < numOfCols - 1)
                     {
                         if (tiles[i, j + 1].IsWalkable() == false || tiles[i, j + 1].data.tileType == TILETYPE.DOOR)
                         {
@@ -158,7 +158,7 @@ public class Stage
                 }
                 else if(tiles[i,j].data.tileType == TILETYPE.DOOR)
                 {
-                    if(i > 0 && i < numOfCols - 1 && j > 0 && j < numOfRows -1)
+                    if(i > 0 && i < numOfRows - 1 && j > 0 && j < numOfCols -1)
                     {
                         bool isLeft = false;
                         bool isDown = false;
@@ -210,7 +210,7 @@ public class Stage
     }
     private void CheckTilePoint(int row, int col)
     {
-        if (row <=0 || row >= numOfRows-1 || col <= 0 || col >= numOfCols-1)
+        if (row <=0 || row >= numOfCols-1 || col <= 0 || col >= numOfRows-1)
         {
             return;
         }
@@ -344,7 +344,7 @@ public class Stage
     }
     public Vector3 GetCenterPosition(int index)
     {
-        int j = index % numOfRows;
+        int j = index % numOfCols;
         float x = (index / numOfCols) * PathChecker.Instance.gridCellWidth - 0.5f;
         float z = j * PathChecker.Instance.gridCellHeight - 0.5f;
 
@@ -352,7 +352,7 @@ public class Stage
     }
     public void NewStage()
     {
-        tiles = new Tile[numOfCols, numOfRows];
+        tiles = new Tile[numOfRows, numOfCols];
         origin = new Vector3((-numOfRows / 2) + 0.5f, 0, -numOfCols / 2 + 0.5f);
         CreateGrid();
         CheckAllTiles();
@@ -420,9 +420,9 @@ public class Stage
         doorTiles.Clear();
         isRoom = true;
 
-        for (int i = 0; i < numOfCols; i++)
+        for (int i = 0; i < numOfRows; i++)
         {
-            for (int j = 0; j < numOfRows; j++)
+            for (int j = 0; j < numOfCols; j++)
             {
                 tiles[i, j].isCheck = false;
             }
@@ -514,7 +514,7 @@ public class Stage
                 wallTiles.Add(tiles[i - 1, j]);
             }
         }
-        if (i < numOfCols-1 && tiles[i + 1, j].isCheck == false)
+        if (i < numOfRows-1 && tiles[i + 1, j].isCheck == false)
         {
             if (tiles[i + 1, j].data.tileType == TILETYPE.EMPTY)
             {
@@ -545,7 +545,7 @@ public class Stage
                 wallTiles.Add(tiles[i, j - 1]);
             }
         }
-        if (j<numOfRows-1 && tiles[i, j+1].isCheck==false)
+        if (j<numOfCols-1 && tiles[i, j+1].isCheck==false)
         {
             if (tiles[i, j + 1].data.tileType == TILETYPE.EMPTY)
             {
