@@ -168,17 +168,36 @@ public class WaveTests
         int[] points = { 1, 1, 2, 3, 3 };
         // grades 1 to 3 draw a card at 51 %: under seed 1 the draws give a card, a card, none
         int[] cards = { 1, 1, 0, 2, 3 };
+        // a hit below the defense does not heal
+        enemy.Damage(enemy.enemyData.Defense - 1);
+        Assert.Equal(enemy.enemyData.Health, enemy.currHealth);
         for (int grade = 1; grade <= 5; grade++)
         {
             int cost = deck.cost;
             int count = deck.myCards.Count;
             enemy.enemyData.Grade = grade;
+            enemy.state = Enemy.EnemyState.Move;
             enemy.currHealth = enemy.enemyData.Health;
             enemy.Damage(enemy.enemyData.Health + enemy.enemyData.Defense);
             Assert.Equal(cost + points[grade - 1], deck.cost);
             Assert.Equal(count + cards[grade - 1], deck.myCards.Count);
         }
         Assert.Equal("15", deck.costText.text);
+        // a hit on the dead enemy pays nothing again
+        enemy.Damage(enemy.enemyData.Health + enemy.enemyData.Defense);
+        Assert.Equal(15, deck.cost);
+        // grade 3 draws one card or two
+        enemy.enemyData.Grade = 3;
+        List<int> drawn = new List<int>();
+        for (int kill = 0; kill < 8; kill++)
+        {
+            int count = deck.myCards.Count;
+            enemy.state = Enemy.EnemyState.Move;
+            enemy.Damage(enemy.enemyData.Health + enemy.enemyData.Defense);
+            drawn.Add(deck.myCards.Count - count);
+        }
+        Assert.Contains(2, drawn);
+        Assert.All(drawn, n => Assert.InRange(n, 0, 2));
         output += s.Run("wait 0.1");
         Assert.True(enemy == null);
         Assert.Empty(StageManager.Instance.enemies);
@@ -191,6 +210,9 @@ public class WaveTests
         Session s = Play.Stage();
         string output = FightRoom(s);
         Cat cat = Object.FindObjectOfType<Cat>();
+        // a hit below the defense does not heal
+        cat.Damage(cat.data.Defense - 1);
+        Assert.Equal(20f, cat.currHealth);
         cat.Damage(cat.data.Health + cat.data.Defense);
         string show = s.Run("wait 0.1\nshow");
         Assert.Contains("Cat(Clone): animator isAttacking=False isDead=True\n", show);

@@ -71,7 +71,7 @@ public class Cat : MonoBehaviour
 
     public void Damage(float attack)
     {
-        currHealth -= (attack - data.Defense);
+        currHealth -= Mathf.Max(0, attack - data.Defense);
         healthGauge.fillAmount = currHealth / data.Health;
         if (currHealth <= 0)
         {

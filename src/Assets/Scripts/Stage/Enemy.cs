@@ -204,9 +204,9 @@ public class Enemy : MonoBehaviour
     
     public void Damage(float attack)
     {
-        currHealth -= (attack- enemyData.Defense);
+        currHealth -= Mathf.Max(0, attack- enemyData.Defense);
         healthGauge.fillAmount = currHealth / enemyData.Health;
-        if (currHealth <= 0)
+        if (currHealth <= 0 && state != EnemyState.Dead)
         {
             state = EnemyState.Dead;
 
@@ -224,7 +224,7 @@ public class Enemy : MonoBehaviour
 				DeckManager.Instance.CostUp(2);
 				if (Random.Range(0, 100) <= 50)
 				{
-					for (int i = 0; i < Random.Range(1,2); i++)
+					for (int i = 0; i < Random.Range(1,3); i++)
 					    DeckManager.Instance.AddCard();
 				}
 				return;
