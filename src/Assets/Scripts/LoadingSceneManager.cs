@@ -48,7 +48,7 @@ public class LoadingSceneManager : MonoBehaviour
         operation.allowSceneActivation = false;
 
         while (!operation.isDone) {
-            timeNow += Time.fixedDeltaTime;
+            timeNow += Time.deltaTime;
             LoadSlider.value = timeNow / forcedTime;
             if (timeNow >= forcedTime) {
                 operation.allowSceneActivation = true;
